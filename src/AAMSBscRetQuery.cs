@@ -8,7 +8,6 @@ using Renlera.Common.SmartControl;
 using Renlera.Framework.BaseCommonControl;
 using Renlera.MComm.Query.Client;
 
-using Renlera.AAMS.Comm.Struct;
 
 namespace Renlera.AAMS.UI 
 {

@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Renlera.Framework.BaseCommonControl;
-using Renlera.Framework.SmartControl;
-using Renlera.Framework.BaseMQueryControlClient ;
 using Renlera.AAMS.Comm ;
-using Renlera.AAMS.Comm.Client ;
 using Renlera.AAMS.UI ;
 
 namespace Renlera.AAMS.UI
