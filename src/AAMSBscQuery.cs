@@ -860,6 +860,9 @@ namespace Renlera.AAMS.UI
         private void QueryEnter(object sender, System.EventArgs e) {
             // Focus moves off the Query button before the click, which appears to make it trigger
             // the search whenever it is tabbed into.
+            // A mouse click on the button runs the search itself.
+            if (Control.MouseButtons != MouseButtons.None)
+                return;
             Focus();
             Query.PerformClick();
         }

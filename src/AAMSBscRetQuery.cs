@@ -773,6 +773,9 @@ namespace Renlera.AAMS.UI
 		{
 			// Focus moves off the button first so that the field being edited raises Validated,
 			// which upper-cases EMS_NO and SEQ_NO, before the query reads its values.
+			// A mouse click on the button runs the query itself.
+			if (Control.MouseButtons != MouseButtons.None)
+				return;
 			this.Focus();
 			this.Query.PerformClick();
 		}

@@ -215,7 +215,7 @@ namespace Renlera.AAMS.UI
                 if (this.businessType == "电子账册" || this.businessType == "车型备案")
                 {
                     //最后一列是申请状态列，不显示
-                    this.HideColumn(this.qpQueryListView1.Columns.Count - 2);   
+                    this.HideColumn(this.qpQueryListView1.Columns.Count - 1);   
                 }
         }
         #endregion

@@ -44,6 +44,9 @@ namespace AAMSClnQuery.Tests
                 query.Click("Query");
                 Assert.Equal(new[] { "TEST_CUR_1|TESTEMS00001|||||20261201|备案申请|审批通过" }, query.Rows);
                 Assert.Equal(new object[] { 1, "PRE", "TEST_CUR_1", "-2", "新增" }, query.Open(0).Parameter);
+                query.Check("radioButton___CONTROL___STATUS___1");
+                query.Click("Query");
+                Assert.Equal(0, query.List.Columns[query.List.Columns.Count - 1].Width);
             }
         }
 
