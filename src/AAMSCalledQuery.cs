@@ -471,50 +471,48 @@ namespace Renlera.AAMS.UI
                 default:
                     break ;
             }
-            string curTName = string.Empty,
-                preTName = string.Empty,
-                statusFieldName = string.Empty;
+            string preTableName = string.Empty,
+                curTableName = string.Empty,
+                statTableName = string.Empty;
 
             switch (businessType)
             {
                 case "电子账册":
-                    // curTName holds the PRE_ table and preTName the CUR_ table, crosswise to
-                    // their names. Swapping them would change which table each search reads.
-                    curTName = "PRE_AMS_EMS_HEAD" ;
-                    preTName = "CUR_AMS_EMS_HEAD";
-					statusFieldName = "AMS_EMS_STATUS";
+                    preTableName = "PRE_AMS_EMS_HEAD" ;
+                    curTableName = "CUR_AMS_EMS_HEAD";
+					statTableName = "AMS_EMS_STATUS";
                     break;
                 case "车型备案":
-                    curTName = "PRE_AMS_REC_HEAD" ;
-                    preTName = "CUR_AMS_REC_HEAD";
-					statusFieldName = "AMS_REC_STATUS";
+                    preTableName = "PRE_AMS_REC_HEAD" ;
+                    curTableName = "CUR_AMS_REC_HEAD";
+					statTableName = "AMS_REC_STATUS";
                     break;
                 case "报关清单":
-                    curTName = "PRE_AMS_BILL_HEAD" ;
-                    preTName = "CUR_AMS_BILL_HEAD";
-					statusFieldName = "AMS_BILL_STATUS";
+                    preTableName = "PRE_AMS_BILL_HEAD" ;
+                    curTableName = "CUR_AMS_BILL_HEAD";
+					statTableName = "AMS_BILL_STATUS";
                     break;
                 case "经营范围":
-                    curTName = "PRE_AMS_EMS_TR_HEAD";
-                    preTName = "CUR_AMS_EMS_TR_HEAD";
-					statusFieldName = "AMS_EMS_TR_STAT";
+                    preTableName = "PRE_AMS_EMS_TR_HEAD";
+                    curTableName = "CUR_AMS_EMS_TR_HEAD";
+					statTableName = "AMS_EMS_TR_STAT";
                     break;
                 case "征税清单":
-                    curTName = "PRE_AMS_TAX_HEAD";
-                    preTName = "CUR_AMS_TAX_HEAD";
-					statusFieldName = "AMS_TAX_STATUS";
+                    preTableName = "PRE_AMS_TAX_HEAD";
+                    curTableName = "CUR_AMS_TAX_HEAD";
+					statTableName = "AMS_TAX_STATUS";
                     break;
                 case "复审申请":
                 case "核定(复审)申请":
                     // Both review types use a single table for the current and previous searches.
-                    curTName = "AMS_CHK_APPLY";
-                    preTName = "AMS_CHK_APPLY";
-					statusFieldName = "AMS_CHK_STATUS";
+                    preTableName = "AMS_CHK_APPLY";
+                    curTableName = "AMS_CHK_APPLY";
+					statTableName = "AMS_CHK_STATUS";
                     break;
             }
-            // This is a comma list of current table, previous table and status field, in that
+            // This is a comma list of the PRE_ table, the CUR_ table and the status table, in that
             // order. An unknown business type leaves it as ",,".
-            tableNameList = curTName + "," + preTName + "," + statusFieldName;
+            tableNameList = preTableName + "," + curTableName + "," + statTableName;
             #endregion
         }
 		# endregion
