@@ -311,7 +311,7 @@ namespace Renlera.AAMS.UI
 						//1，是备案申请，2，当前状态，3，要修改的账册内码，4，第五个控制是否修改这里都为修改可不判断
 						//5，是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变）
                         if ( oprType == "修改" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -1 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -1 ).ToString (), "修改" } ;
                         break;
                     //车型备案
                     case "车型备案":
@@ -321,7 +321,7 @@ namespace Renlera.AAMS.UI
 						//1，是备案申请，2，当前状态，3，要修改的账册内码，4，
 						//5，是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变），值为修改的都为修改可不判断
                         if ( oprType == "修改" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -1 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -1 ).ToString (), "修改" } ;
                         break;
                     //经营范围
                     case "经营范围":
@@ -331,7 +331,7 @@ namespace Renlera.AAMS.UI
 						//1，是备案申请，2，当前状态，3，要修改的账册内码，4，
 						//5，是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变），值为修改的都为修改可不判断
                         if ( oprType == "修改" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -1 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -1 ).ToString (), "修改" } ;
                         break;
                     //复审申请
                     case "复审申请":
@@ -341,7 +341,7 @@ namespace Renlera.AAMS.UI
 						//2,是备案申请,3,要修改的账册内码
 						//4,是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变）
                         if( 	oprType == "修改" )
-                            lcea.Parameter = new object[] { status, recordId, ( -1 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { status, recordId, ( -1 ).ToString (), "修改" } ;
                         break;
                     //核定(复审)申请
                     case "核定(复审)申请":
@@ -351,7 +351,7 @@ namespace Renlera.AAMS.UI
 						//2,是备案申请,3,要修改的账册内码
 						//4,是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变）
                         if( 	oprType == "修改" )
-                            lcea.Parameter = new object[] { status, recordId, ( -1 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { status, recordId, ( -1 ).ToString (), "修改" } ;
                         break;
                 }
             }//当是变更申请时
@@ -372,9 +372,9 @@ namespace Renlera.AAMS.UI
 						//1，是备案申请，2，当前状态，3，要修改的账册内码，4，用此来拿参数时都会判断大小，如果是修改与备案同步修改则不用做任何判断
 						//5，是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变）
                         if (oprType == "修改")
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, (-2).ToString(), "修改".ToString() };
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, (-2).ToString(), "修改" };
                         else if (oprType == "新增")
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, (-2).ToString(), "新增".ToString() };
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, (-2).ToString(), "新增" };
                         break;
                     //车型备案
                     case "车型备案":
@@ -386,9 +386,9 @@ namespace Renlera.AAMS.UI
 						//1，是备案申请，2，当前状态，3，要修改的账册内码，4，用此来拿参数时都会判断大小，如果是修改与备案同步修改则不用做任何判断
 						//5，是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变）
                         if ( oprType == "修改" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "修改" } ;
                         else if ( oprType == "新增" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "新增".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "新增" } ;
                         break;
                     //经营范围
                     case "经营范围":
@@ -399,9 +399,9 @@ namespace Renlera.AAMS.UI
 						//1，是备案申请，2，当前状态，3，要修改的账册内码，4，用此来拿参数时都会判断大小，如果是修改与备案同步修改则不用做任何判断
 						//5，是修改还是变更申请作修改（变更与备案要区别显示状态，不一样的状态有冲突--不能改变）
                         if ( oprType == "修改" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "修改".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "修改" } ;
                         else if ( oprType == "新增" )
-                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "新增".ToString () } ;
+                            lcea.Parameter = new object[] { minStatus, searchType, recordId, ( -2 ).ToString (), "新增" } ;
                         break;
                 }
             }
