@@ -638,7 +638,7 @@ namespace Renlera.AAMS.UI
         }
         protected override Hashtable GetCodeColumnInfo(DataColumnCollection srcColumns) {
             Hashtable result = new Hashtable();
-            result.Add((srcColumns.Count - 1), (String)srcColumns[(srcColumns.Count - 1)].ColumnName);
+            result.Add(srcColumns.Count - 1, srcColumns[srcColumns.Count - 1].ColumnName);
             return result;
         }
         protected override void ActionBeforeQuery() {
@@ -845,11 +845,9 @@ namespace Renlera.AAMS.UI
             for (int i = 0; i < codeColumns.Length; ++i) {
                 int codeCol = codeColumns[i];
                 foreach (DataRow row in dt.Rows) {
-                    string tmp = row[codeCol].ToString();
-                    string after = AAMSDict.StatusCodeToDesc(tmp);
                     // This overwrites the values in place. Running it twice passes descriptions
                     // back through StatusCodeToDesc.
-                    row[codeCol] = after;
+                    row[codeCol] = AAMSDict.StatusCodeToDesc(row[codeCol].ToString());
                 }
             }
             return dt;

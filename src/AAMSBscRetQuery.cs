@@ -48,11 +48,8 @@ namespace Renlera.AAMS.UI
 		#region MyInit:初始化
 		public override void Init()
 		{
-			string	busType = null;
-			string	oprType = "查询";
-
-			businessType = busType;
-			this.oprType = oprType;
+			businessType = null;
+			oprType = "查询";
 
 			MyInit();
 		}
@@ -62,11 +59,8 @@ namespace Renlera.AAMS.UI
 		{
 			// Parameter must hold at least two strings, the business type then the operation type.
 			// A non-string value makes the cast throw.
-			string	busType=(string)Parameter[0];
-			string	oprType=(string)Parameter[1];
-
-			businessType = busType;
-			this.oprType = oprType;	
+			businessType = (string)Parameter[0];
+			oprType = (string)Parameter[1];
 
 			MyInit();
 		}
@@ -548,9 +542,7 @@ namespace Renlera.AAMS.UI
 
 			// The last column is still bound but hidden, so it is available to the form while
 			// staying out of view.
-			int[]	pos1	=	new	int[1];
-			pos1[0]	=	qpQueryListView1.Columns.Count-1;
-			HideColumn(pos1);
+			HideColumn(qpQueryListView1.Columns.Count-1);
 		}
 		#endregion
 		

@@ -88,8 +88,7 @@ namespace Renlera.AAMS.UI
 		{
             // "-2" marks a change application, which ShowDetail maps to the change editor
             // parameters.
-            string[] cs = new string[] { "电子账册", "修改", ( -2 ).ToString () } ;
-            this.Init ( cs ) ;
+            this.Init ( new string[] { "电子账册", "修改", ( -2 ).ToString () } ) ;
         }
 		#endregion
 	}
